@@ -1,9 +1,7 @@
 using System;
-using System.Globalization;
 
 public class Program {
     public static void Main () {
-        CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
         var parser = new StringParser ("(7,2.5,true,red)");
         parser.Skip (1);
         Console.WriteLine (parser.ReadInt (","));

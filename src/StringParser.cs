@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 public class StringParser {
     int pos;
@@ -16,8 +17,7 @@ public class StringParser {
         // is read and pos moves to 3. Without a terminator the read stops before the final
         // character.
         var length = ternimator == null ? str.Length - 1 : str.IndexOf (ternimator, pos);
-        // float.Parse uses the current culture's decimal separator.
-        var vF = float.Parse (str.Substring (pos, length - pos));
+        var vF = float.Parse (str.Substring (pos, length - pos), CultureInfo.InvariantCulture);
         // Only one character past the end is skipped, so multi-character terminators leave the
         // remainder unread.
         pos += length - pos + 1;
@@ -26,7 +26,7 @@ public class StringParser {
 
     public int ReadInt (string ternimator = null) {
         var length = ternimator == null ? str.Length - 1 : str.IndexOf (ternimator, pos);
-        var vI = int.Parse (str.Substring (pos, length - pos));
+        var vI = int.Parse (str.Substring (pos, length - pos), CultureInfo.InvariantCulture);
         pos += length - pos + 1;
         return vI;
     }

@@ -5,12 +5,14 @@ using Xunit;
 public class StringParserTests {
     [Fact]
     public void ReadsTypedValuesUpToTerminators () {
-        CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+        CultureInfo.CurrentCulture = new CultureInfo ("de-DE");
         var parser = new StringParser ("12,1.5,true,abc;");
         Assert.Equal (12, parser.ReadInt (","));
         Assert.Equal (1.5f, parser.ReadFloat (","));
         Assert.True (parser.ReadBool (","));
         Assert.Equal ("abc", parser.ReadString (";"));
+        CultureInfo.CurrentCulture = new CultureInfo ("ar-SA");
+        Assert.Equal (-12, new StringParser ("-12,").ReadInt (","));
     }
 
     [Fact]
